@@ -1,0 +1,58 @@
+using UnityEngine;
+
+
+
+public class missileSpawn : MonoBehaviour {
+
+	public GameObject Bullet_Go;
+	private float i;
+
+	// Update is called once per frame
+	void Update () {
+
+		// The counter advances per frame, not per second, so fire rate depends on frame rate.
+		// Example: the default threshold of 1.55 takes about 156 frames, roughly 2.6 s at 60 fps.
+		i += 0.01f;
+		if (gameStores.missileUpgrade == 30000) {
+			if (i >= 1.4f) {
+				FireEnemyBullet ();
+				i = 0;
+			}
+		}
+		else if (gameStores.missileUpgrade == 45000) {
+			if (i >= 1.2f) {
+				FireEnemyBullet ();
+				i = 0;
+			}
+		}
+		else if (gameStores.missileUpgrade == 60000) {
+			if (i >= 0.9f) {
+				FireEnemyBullet ();
+				i = 0;
+			}
+		}
+		else if (gameStores.missileUpgrade == 75000) {
+			if (i >= 0.7) {
+				FireEnemyBullet ();
+				i = 0;
+			}
+		}
+		else {
+			if (i > 1.55f) {
+				FireEnemyBullet ();
+				i = 0;
+			}
+		}
+	}
+
+	void FireEnemyBullet() {
+		GameObject enemy = GameObject.FindWithTag("E_planeTag");
+		if (enemy != null)
+		{
+			GameObject bullet = (GameObject)Instantiate(Bullet_Go);
+			bullet.transform.position = transform.position;
+			Vector2 Go_Direction = enemy.transform.position - bullet.transform.position;
+			bullet.GetComponent<bullet_Go>().setDirection(Go_Direction);
+		}
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+
+
+public class space_BGmove : MonoBehaviour {
+
+}

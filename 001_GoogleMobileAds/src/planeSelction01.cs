@@ -1,0 +1,104 @@
+using UnityEngine;
+
+public class planeSelction01 : MonoBehaviour {
+	
+
+	public GUISkin GUISkin;
+	public GUIStyle left;
+	public GUIStyle right;
+	public GUIStyle play;
+
+	public GameObject BG;
+
+
+	int i;
+	bool leftButton;
+	bool rightButton;
+
+
+	// Use this for initialization
+	void Start () {
+		Time.timeScale = 1;
+		// A key press is only seen in Update, so the check there does the work.
+		if (Input.GetKeyDown (KeyCode.Escape)) 
+		{ 
+			Application.LoadLevel("level_Menu");
+			
+		}
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		// Runs every frame, so the game controller always holds the current index (0 to 2) before
+		// the play button loads the stage menu.
+		GameController.PlaneNo = i;
+
+		// Hides the arrow that would step past either end, so the index stays within 0 to 2.
+		if (i <= 0) {
+			leftButton = false;
+			rightButton = true;
+				}
+		if (i >= 2) {
+			rightButton = false;
+			leftButton = true;
+		}
+		if (i == 1) {
+			rightButton = true;
+			leftButton = true;
+		}
+		
+		
+		if (Input.GetKeyDown (KeyCode.Escape)) 
+		{ 
+			Application.LoadLevel("level_Menu");
+			
+		}
+		
+	
+	}
+	void OnGUI ()
+	{
+
+		if(leftButton && GUI.Button(new Rect(Screen.width/2 -Screen.width/2.18f, Screen.height/2, Screen.width/8, Screen.height/14.3f), string.Empty, left))
+		{
+			i--;
+
+			if(i <= 0)
+			{
+				i = 0;
+			}
+		}
+
+		if(rightButton && GUI.Button(new Rect(Screen.width/2 + Screen.width/2.9f, Screen.height/2, Screen.width/8, Screen.height/14.3f), string.Empty, right))
+		{
+			i++;
+			if(i >= 2)
+			{
+				i = 2;
+			}
+		}
+
+		// Sliding the row left by 5 units per step centres the chosen plane; Lerp at 5 * deltaTime
+		// eases toward it each GUI call.
+		switch(i)
+		{
+		case 0:
+				transform.position = new Vector3(Mathf.Lerp(transform.position.x,     0    ,5* Time.deltaTime),0,0);
+				break;
+		case 1:
+				transform.position = new Vector3(Mathf.Lerp(transform.position.x, -5f, 5 * Time.deltaTime),0,0);
+				break;
+		case 2:
+				transform.position = new Vector3(Mathf.Lerp(transform.position.x,-10f,5 * Time.deltaTime),0,0);
+				break;
+
+		}
+
+		if( GUI.Button(new Rect(Screen.width/2 - Screen.width/12, Screen.height/2 + Screen.height/2.8f, Screen.width/5.5f, Screen.height/10.2f), string.Empty, play))
+		{
+			Application.LoadLevel ("levelSelection");
+		}
+		
+	}
+}

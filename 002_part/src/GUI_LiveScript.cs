@@ -1,0 +1,13 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public partial class GUI_LiveScript : MonoBehaviour
+{
+    public void Update()
+    {
+        // Reassigned every frame, so changing livesTexture shows on the next frame.
+        guiTexture.texture = (Texture)livesTexture;
+    }
+    public void Main() {}
+}
