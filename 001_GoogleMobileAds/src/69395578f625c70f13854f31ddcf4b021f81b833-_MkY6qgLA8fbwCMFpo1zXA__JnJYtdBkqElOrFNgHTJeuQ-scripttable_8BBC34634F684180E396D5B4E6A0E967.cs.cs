@@ -124,9 +124,9 @@ public class PlaneMove02 : MonoBehaviour {
 
 	void OnTriggerEnter2D(Collider2D col){
 
-		// Contact with an enemy plane always counts. An enemy bullet counts only once invinceDelay
-		// seconds have passed since spawnTime.
-		if (col.tag == "E_planeTag" || col.tag == "E_bullet" && Time.time > spawnTime + invinceDelay){
+		// Contact with an enemy plane or an enemy bullet counts only once invinceDelay seconds have
+		// passed since spawnTime.
+		if ((col.tag == "E_planeTag" || col.tag == "E_bullet") && Time.time > spawnTime + invinceDelay){
 
 
 

@@ -103,8 +103,8 @@ public class GameController : MonoBehaviour
 
     IEnumerator wait(float sec)
     {
-        // The level-complete screen appears 2 seconds after the win condition is met.
-        yield return new WaitForSeconds(2f);
+        // The level-complete screen appears sec seconds after the win condition is met.
+        yield return new WaitForSeconds(sec);
         levelCompleted = true;
     }
 

@@ -54,6 +54,7 @@ public class destroyEnemy : MonoBehaviour {
                 // Destroy is deferred to the end of the frame, so transform.position is still
                 // valid here.
                 star_F();
+                Drop();
 				gameController.AddScore(scoreValue);
 				// Kills needed to win: 3 for levels 1, 4 and 7; 5 for 2, 5 and 8; 7 for 3, 6 and
 				// 9. The check is for equality, so only the exact kill triggers it.

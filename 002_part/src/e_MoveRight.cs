@@ -4,6 +4,10 @@ using UnityEngine;
 [Serializable]
 public partial class e_MoveR : MonoBehaviour
 {
+    public float e_speed;
+    public Vector2 e_Wiggle;
+    Vector3 initPos;
+
     public void Start()
     {
         // Captured once; every frame's offset is measured from this point, so drift never

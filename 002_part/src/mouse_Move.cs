@@ -4,6 +4,10 @@ using UnityEngine;
 [Serializable]
 public partial class mouse_Move : MonoBehaviour
 {
+    public float speed;
+    Vector3 start;
+    Vector2 pos;
+
     public mouse_Move()
     {
         speed = 10f;
