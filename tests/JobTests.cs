@@ -19,11 +19,9 @@ public class JobTests
         Assert.True(Play.Drew("virtual_Window"));
         Play.Do("click back", "run 1");
         Assert.True(Play.Drew("start"));
-        Play.Do("click store");
-        Assert.Equal("store", Application.loadedLevelName);
+        Play.Loads("store", "click store");
         Play.Start("level_Menu");
-        Play.Do("click start");
-        Assert.Equal("playerSelection", Application.loadedLevelName);
+        Play.Loads("playerSelection", "click start");
         Assert.Contains("Interstitial is not ready yet.", Play.Log.ToString());
         Assert.Contains("HandleInterstitialFailedToLoad event received with message: No ad network", Play.Log.ToString());
         Play.Start("level_Menu");
@@ -43,11 +41,9 @@ public class JobTests
         Assert.Equal(2, GameController.PlaneNo);
         Assert.False(Play.Drew("right"));
         Assert.Equal(-10f, Play.Find<planeSelction01>().transform.position.x, 1);
-        Play.Do("click play");
-        Assert.Equal("levelSelection", Application.loadedLevelName);
+        Play.Loads("levelSelection", "click play");
         Play.Start("playerSelection");
-        Play.Do("key Escape");
-        Assert.Equal("level_Menu", Application.loadedLevelName);
+        Play.Loads("level_Menu", "key Escape");
     }
 
     [Fact]
@@ -63,12 +59,10 @@ public class JobTests
         Play.Do("click right", "run 1");
         Assert.True(Play.Drew("spaceLevels") && Play.Drew("level02"));
         Assert.False(Play.Drew("level03"));
-        Play.Do("click level02");
+        Play.Loads("level05", "click level02");
         Assert.Equal(5, levelSelction.k);
-        Assert.Equal("level05", Application.loadedLevelName);
         Play.Start("levelSelection");
-        Play.Do("key Escape");
-        Assert.Equal("playerSelection", Application.loadedLevelName);
+        Play.Loads("playerSelection", "key Escape");
         Play.Start("levelSelection", 9);
         Assert.Equal(9, PlayerPrefs.GetInt("SavedLevel"));
     }
@@ -85,11 +79,9 @@ public class JobTests
         Play.Do("click power", "run 1");
         Assert.Equal(7000, PlayerPrefs.GetInt("storeScore"));
         Assert.Equal(0, PlayerPrefs.GetInt("powerIncrease"));
-        Play.Do("click back");
-        Assert.Equal("level_Menu", Application.loadedLevelName);
+        Play.Loads("level_Menu", "click back");
         Play.Start("store");
-        Play.Do("key Escape");
-        Assert.Equal("level_Menu", Application.loadedLevelName);
+        Play.Loads("level_Menu", "key Escape");
     }
 
     [Fact]
@@ -171,13 +163,11 @@ public class JobTests
         Assert.Equal(0f, Time.timeScale);
         Assert.True(Play.Drew("sample") && Play.Drew("displayScore"));
         GameObject controller = GameObject.Find("GameController");
-        Play.Do("click restart");
-        Assert.Equal("level02", Application.loadedLevelName);
+        Play.Loads("level02", "click restart");
         Assert.False(controller);
         Play.Do("run 1");
         GameController.gameOver = true;
-        Play.Do("run 1", "click main_Menu");
-        Assert.Equal("level_Menu", Application.loadedLevelName);
+        Play.Loads("level_Menu", "run 1", "click main_Menu");
     }
 
     [Fact]
@@ -195,12 +185,10 @@ public class JobTests
         Play.Do("run 5");
         Assert.True(Play.Drew("levelComplete"));
         Assert.Equal(600, PlayerPrefs.GetInt("storeScore"));
-        Play.Do("click restart");
-        Assert.Equal("level01", Application.loadedLevelName);
+        Play.Loads("level01", "click restart");
         Play.Do("run 1");
         GameController.levelCompleted = true;
-        Play.Do("run 1", "click next");
-        Assert.Equal("levelSelection", Application.loadedLevelName);
+        Play.Loads("levelSelection", "run 1", "click next");
     }
 
     [Fact]
@@ -235,11 +223,9 @@ public class JobTests
         Play.Do("click resume", "run 1");
         Assert.Equal(1f, Time.timeScale);
         Assert.True(sound.enabled);
-        Play.Do("click restart");
-        Assert.Equal("level03", Application.loadedLevelName);
+        Play.Loads("level03", "click restart");
         Assert.False(sound);
-        Play.Do("run 1", "click pause", "run 1", "click menu");
-        Assert.Equal("level_Menu", Application.loadedLevelName);
+        Play.Loads("level_Menu", "run 1", "click pause", "run 1", "click menu");
 
         Engine.Reset();
         Scenes.Add<pause_script>(new GameObject("PauseHost"));

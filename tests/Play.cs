@@ -52,6 +52,13 @@ static class Play
         foreach (string command in commands) Assert.True(Program.Execute(command), command);
     }
 
+    /// <summary>Runs the commands; the last of them loads the scene.</summary>
+    public static void Loads(string scene, params string[] commands)
+    {
+        Do(commands);
+        Assert.Equal(scene, Application.loadedLevelName);
+    }
+
     public static bool Drew(string name, string text = null) =>
         Engine.Drawn.Any(d => d.Name == name && (text == null || d.Text?.Trim() == text));
 

@@ -36,8 +36,7 @@ public class RuleTests
             Assert.Equal(page != "earthLevels", Play.Drew("right"));
             if (page != "earthLevels") Play.Do("click right");
         }
-        Play.Do("click level03");
-        Assert.Equal("level09", Application.loadedLevelName);
+        Play.Loads("level09", "click level03");
         Play.Start("levelSelection", 0, ("SavedLevel", 12));
         Play.Do("run 1");
         Assert.False(Play.Drew("level02"));

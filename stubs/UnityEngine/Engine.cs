@@ -183,12 +183,7 @@ namespace UnityEngine
             to.transform.local = from.transform.local;
             to.transform.rotation = from.transform.rotation;
             foreach (Component c in from.components.Where(c => !(c is Transform)))
-            {
-                var made = (Component)Activator.CreateInstance(c.GetType());
-                made.owner = to;
-                to.components.Add(made);
-                map[c] = made;
-            }
+                map[c] = to.AddComponent(c.GetType());
             foreach (Transform child in from.transform.children)
                 CopyTree(child.gameObject, map).transform.Attach(to.transform);
             return to;
