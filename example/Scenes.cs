@@ -70,6 +70,7 @@ public static class Scenes
 
         var explosion = Prefab("Explosion", "Untagged", 0, 0);
         explosion.AddComponent<destroyer>();
+        Set(explosion.AddComponent<Animation>(), ("clipLength", 0.5f), ("endEvent", "DestroyGameobject"));
         var star = Prefab("Star", "Untagged", 0, 0.4f);
         Set(star.AddComponent<star_Invisible>(), ("speed", -2f), ("starScore", 1));
         star.AddComponent<star_Destroy>().destroyAfter = 6f;

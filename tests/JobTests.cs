@@ -118,6 +118,8 @@ public class JobTests
         Assert.Equal(10, GameController.score);
         Assert.Single(Play.All("Explosion"));
         Assert.Single(Play.All("Star"));
+        Play.Do("run 25");
+        Assert.Empty(Play.All("Explosion"));
     }
 
     [Fact]
@@ -196,14 +198,14 @@ public class JobTests
     {
         Play.Level(0, 1);
         Assert.True(Play.Drew("live3") && Play.Drew("fontSize", "Score: 0") && Play.Drew("count", "0"));
-        Assert.Equal("livesTexture", Play.Find<GUITexture>().texture.name);
+        Assert.Equal("livesTexture", Engine.Drawn.Last().Name);
         GameController.score = 40;
         GameController.star = 3;
         foreach (int lives in new[] { 2, 1, 0 })
         {
             GameController.lives = lives;
             Play.Do("run 1");
-            Assert.Equal(new[] { "live" + lives }, Engine.Drawn.Where(d => d.Name.StartsWith("live")).Select(d => d.Name));
+            Assert.Equal(new[] { "live" + lives }, Engine.Drawn.Where(d => d.Name.StartsWith("live") && d.Name != "livesTexture").Select(d => d.Name));
         }
         Assert.True(Play.Drew("fontSize", "Score: 40") && Play.Drew("count", "3"));
     }

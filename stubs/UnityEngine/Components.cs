@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine (UnityEngine): the camera, sound, texture and renderer components
-// and assets that the game's scripts name. Nothing is drawn or played.
+// Stand-in for the Unity engine (UnityEngine): the camera, sound, animation, texture and renderer
+// components and assets that the game's scripts name. Nothing is drawn or played.
 namespace UnityEngine
 {
     /// <summary>Always orthographic: orthographicSize is half the view's height in world units.</summary>
@@ -31,6 +31,15 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour { }
 
+    /// <summary>Stands in for an animation clip that ends with an event: once the object wakes and
+    /// clipLength seconds of game time have passed, endEvent is sent to the object's scripts.</summary>
+    public class Animation : Behaviour
+    {
+        public float clipLength;
+        public string endEvent;
+    }
+
+    /// <summary>After each frame's OnGUI, a live one that holds a texture is recorded as drawn.</summary>
     public class GUITexture : Behaviour
     {
         public Texture texture;

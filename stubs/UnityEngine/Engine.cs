@@ -101,6 +101,8 @@ namespace UnityEngine
             RunRoutines();
             Drawn.Clear();
             Each("OnGUI");
+            foreach (GUITexture hud in Live().SelectMany(g => g.components.OfType<GUITexture>()).ToList())
+                if (hud.enabled && hud.texture) Record("texture", new Rect(), hud.texture.name, null);
             click = null;
             Input.keysDown.Clear();
             foreach (var d in doomed.ToList())
@@ -154,6 +156,9 @@ namespace UnityEngine
 
         internal static void Wake(Component c)
         {
+            if (c is Animation clip)
+                foreach (MonoBehaviour script in c.gameObject.components.OfType<MonoBehaviour>().ToList())
+                    Invoke(script, clip.endEvent, clip.clipLength, 0f);
             if (!(c is MonoBehaviour b)) return;
             Send(b, "Awake");
             if (b.enabled) Send(b, "OnEnable");
