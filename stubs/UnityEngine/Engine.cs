@@ -101,7 +101,7 @@ namespace UnityEngine
             RunRoutines();
             Drawn.Clear();
             Each("OnGUI");
-            foreach (GUITexture hud in Live().SelectMany(g => g.components.OfType<GUITexture>()).ToList())
+            foreach (GUITexture hud in Live().SelectMany(g => g.components.OfType<GUITexture>()))
                 if (hud.enabled && hud.texture) Record("texture", new Rect(), hud.texture.name, null);
             click = null;
             Input.keysDown.Clear();
@@ -157,7 +157,7 @@ namespace UnityEngine
         internal static void Wake(Component c)
         {
             if (c is Animation clip)
-                foreach (MonoBehaviour script in c.gameObject.components.OfType<MonoBehaviour>().ToList())
+                foreach (MonoBehaviour script in c.gameObject.components.OfType<MonoBehaviour>())
                     Invoke(script, clip.endEvent, clip.clipLength, 0f);
             if (!(c is MonoBehaviour b)) return;
             Send(b, "Awake");
