@@ -15,8 +15,12 @@ public class JobTests
         Assert.False(Play.Drew("start"));
         Play.Do("key Escape", "run 1");
         Assert.True(Play.Drew("start"));
+        object Ad() => Play.Field(Play.Find<MenuGuiScript>(), "interstitial");
+        bool Destroyed(object ad) => (bool)Play.Field(Play.Field(ad, "client"), "destroyed");
+        object shown = Ad();
         Play.Do("click credit", "run 1");
         Assert.True(Play.Drew("virtual_Window"));
+        Assert.True(Destroyed(shown) && !Destroyed(Ad()));
         Play.Do("click back", "run 1");
         Assert.True(Play.Drew("start"));
         Play.Loads("store", "click store");
@@ -94,6 +98,10 @@ public class JobTests
         Play.Do("axis Horizontal 1", "axis Vertical 1", "run 150", "axis Horizontal 0", "axis Vertical 0", "run 1");
         Assert.Equal(3.8f, plane.transform.position.x, 2);
         Assert.Equal(6f, plane.transform.position.y, 2);
+        Play.Level(1, 1);
+        Play.Spawn(Play.Enemy, new Vector3(3, 5, 0));
+        Play.Do("run 30");
+        Assert.Equal(2, Play.All("Missile").Length);
     }
 
     [Fact]

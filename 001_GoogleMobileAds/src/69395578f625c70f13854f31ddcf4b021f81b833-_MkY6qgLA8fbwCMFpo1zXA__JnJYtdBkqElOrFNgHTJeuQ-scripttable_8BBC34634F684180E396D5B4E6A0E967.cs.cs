@@ -23,6 +23,7 @@ public class PlaneMove02 : MonoBehaviour {
 	private float spawnTime;
 	public float fireRate;
 	private float nextFire;
+	private float nextMissile;
 	public GameObject f_Plane01;
 	public GameObject e_plane;
 	public Transform planeSpawn;
@@ -55,7 +56,10 @@ public class PlaneMove02 : MonoBehaviour {
 			if (shootTimer < 0) {
 				shootType = 0;
 			}
-		FireEnemyBullet ();
+		if (Time.time > nextMissile) {
+			nextMissile = Time.time + fireRate;
+			FireEnemyBullet ();
+		}
 	}
 		
 	void shoot(){
@@ -305,8 +309,8 @@ public class PlaneMove02 : MonoBehaviour {
 	}
 
 	void FireEnemyBullet() {
-		// This runs every frame. While any E_planeTag object exists, one homing bullet is created
-		// per frame, aimed at the first match found.
+		// Update calls this once per fireRate seconds. While any E_planeTag object exists, one
+		// homing bullet is created, aimed at the first match found.
 		GameObject enemy = GameObject.FindWithTag("E_planeTag");
 		if (enemy != null)
 		{

@@ -223,8 +223,8 @@ public class MenuGuiScript : MonoBehaviour {
 				// If no interstitial has loaded yet, nothing is shown and the scene still loads.
 				ShowInterstitial();
 				Application.LoadLevel ("playerSelection"); //press start loads First scean
-				RequestInterstitial();
 				DestroyAd();
+				RequestInterstitial();
 			}
 
 			if (GUI.Button (new Rect (Screen.width / 2 + (Screen.width / 4), Screen.width / 2 + (Screen.height / 1.88f), Screen.width/4.5f, Screen.height/8.3f), string.Empty, credit)) {
@@ -232,22 +232,22 @@ public class MenuGuiScript : MonoBehaviour {
 				// The credit screen is drawn below in this same pass, over the menu; menu_Main is
 				// cleared there.
 				creditPop = true;
-				RequestInterstitial();
 				DestroyAd();
+				RequestInterstitial();
 			}
 			if (GUI.Button (new Rect (Screen.width / 2 - (Screen.width / 10), Screen.width / 2 + (Screen.height / 1.88f), Screen.width/4.5f, Screen.height/8.3f),string.Empty,  help)) {
 				ShowInterstitial();
 				helpPop = true;
-				RequestInterstitial();
 				DestroyAd();
+				RequestInterstitial();
 			}
 
 			if (GUI.Button (new Rect (Screen.width / 2 - (Screen.width / 2.25f), Screen.width / 2 + (Screen.height / 1.88f), Screen.width/4.5f, Screen.height/8.3f), string.Empty, store)) {
 				ShowInterstitial();
 				Application.LoadLevel("store");
 				Debug.Log("i have the opening the store ");
-				RequestInterstitial();
 				DestroyAd();
+				RequestInterstitial();
 			}
 
 			// Set again on every pass the menu draws, so these flags follow whichever screen was

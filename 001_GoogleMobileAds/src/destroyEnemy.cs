@@ -47,7 +47,7 @@ public class destroyEnemy : MonoBehaviour {
 		// Each contact with either player plane tag or a player bullet costs one health.
 		if (col.tag=="P_planeTag"|| col.tag == "P_Bullet" || col.tag == "P_planeTag02") {
 			health--;
-			if(health < 0){
+			if(health == -1){
 				playExplosion();
 				GameController.bigPlanes++;
                 Destroy(gameObject);

@@ -11,6 +11,7 @@ public class e_Movement : MonoBehaviour {
     public GameObject sheild;
     GameController gameController;
     public int scoreValue;
+    bool hit;
     void Start()
     {
         GameObject gameControllerobj = GameObject.FindWithTag("GameController");
@@ -39,11 +40,12 @@ public class e_Movement : MonoBehaviour {
     void OnTriggerEnter2D(Collider2D col)
     {
               
-        // Player craft, player bullets and shields all count as hits, and each one destroys this
-        // enemy.
-        if (col.tag=="P_planeTag" || col.tag == "P_planeTag02" 
-            || col.tag == "P_Bullet" || col.tag == "sheilds")
+        // Player craft, player bullets and shields all count as hits. The first one destroys this
+        // enemy; later hits in the same frame count for nothing.
+        if ((col.tag=="P_planeTag" || col.tag == "P_planeTag02" 
+            || col.tag == "P_Bullet" || col.tag == "sheilds") && !hit)
         {
+            hit = true;
             playExplosion();
             // Destroy takes effect at the end of the frame, so the calls below still see this
             // object's position.

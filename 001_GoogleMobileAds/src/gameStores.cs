@@ -193,11 +193,11 @@ public class gameStores : MonoBehaviour
 		// sheild start
 		if (GUI.Button (new Rect (Screen.width / 2 - Screen.width / 2.9f, Screen.height / 2 - Screen.height / 4.5f, Screen.width / 4, Screen.height / 6.5f), string.Empty, shield))
 		{
-			// A click buys only when the score covers the cost. The new score is saved right away,
-			// so the spent amount stays spent after quitting.
-			if (GameController.totalScore >= sheild_Amount)
+			// A click buys only below the level cap and when the score covers the shown price. The
+			// new score is saved right away, so the spent amount stays spent after quitting.
+			if (GameController.totalScore >= sheildUpgrade && i < 5)
 			{
-				GameController.totalScore = GameController.totalScore - sheild_Amount;
+				GameController.totalScore = GameController.totalScore - sheildUpgrade;
 				PlayerPrefs.SetInt ("storeScore", GameController.totalScore);
 				i += 1;
 				sheild_Amount = sheild_Amount + 5000;
@@ -217,10 +217,10 @@ public class gameStores : MonoBehaviour
 		// bullet start
 		if (GUI.Button (new Rect (Screen.width / 2 + Screen.width / 10.5f, Screen.height / 2 - Screen.height / 4.5f,  Screen.width / 4, Screen.height / 6.5f), string.Empty, bullet))
 		{
-			if (GameController.totalScore >= 10000)
+			if (GameController.totalScore >= bulletUpgrade && j < 5)
 			{
 				
-				GameController.totalScore = GameController.totalScore - 10000;
+				GameController.totalScore = GameController.totalScore - bulletUpgrade;
 				PlayerPrefs.SetInt ("storeScore", GameController.totalScore);
 				j += 1;
 				bullet_Amount = bullet_Amount + 10000;
@@ -239,9 +239,9 @@ public class gameStores : MonoBehaviour
 		// Missile start
 		if (GUI.Button (new Rect (Screen.width / 2 - Screen.width / 2.9f, Screen.height / 2 + Screen.height / 9.5f,  Screen.width / 4, Screen.height / 6.5f), string.Empty, missiles))
 		{
-			if (GameController.totalScore >= 15000)
+			if (GameController.totalScore >= missileUpgrade && k < 4)
 			{
-				GameController.totalScore = GameController.totalScore - 15000;
+				GameController.totalScore = GameController.totalScore - missileUpgrade;
 				PlayerPrefs.SetInt ("storeScore", GameController.totalScore);
 				k += 1;
 				missile_Amount = missile_Amount + 15000;
@@ -261,9 +261,9 @@ public class gameStores : MonoBehaviour
 		// power start
 		if (GUI.Button (new Rect (Screen.width / 2 + Screen.width / 10.5f, Screen.height / 2 + Screen.height / 9.5f,  Screen.width / 4, Screen.height / 6.5f), string.Empty, power))
 		{
-			if (GameController.totalScore >= 20000)
+			if (GameController.totalScore >= powerUpgrade && l < 4)
 			{
-				GameController.totalScore = GameController.totalScore - 20000;
+				GameController.totalScore = GameController.totalScore - powerUpgrade;
 				PlayerPrefs.SetInt ("storeScore", GameController.totalScore);
 				l += 1;
 				power_Amount = power_Amount + 20000;

@@ -1,6 +1,6 @@
 // Stand-in for the Google Mobile Ads plug-in's platform client (GoogleMobileAds.Common). There is
-// no ad network here: a load always fails through the listener, nothing is ever loaded, and
-// showing, hiding and destroying do nothing.
+// no ad network here: a load always fails through the listener, nothing is ever loaded, showing
+// and hiding do nothing, and destroying an interstitial only marks it destroyed.
 using GoogleMobileAds.Api;
 
 namespace GoogleMobileAds.Common
@@ -8,6 +8,7 @@ namespace GoogleMobileAds.Common
     internal class OfflineAdClient : IGoogleMobileAdsBannerClient, IGoogleMobileAdsInterstitialClient
     {
         readonly IAdListener listener;
+        bool destroyed;
 
         public OfflineAdClient(IAdListener listener) { this.listener = listener; }
 
@@ -21,6 +22,6 @@ namespace GoogleMobileAds.Common
         public void HideBannerView() { }
         public void DestroyBannerView() { }
         public void ShowInterstitial() { }
-        public void DestroyInterstitial() { }
+        public void DestroyInterstitial() => destroyed = true;
     }
 }
