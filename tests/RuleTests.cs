@@ -10,17 +10,18 @@ public class RuleTests
     [Fact]
     public void StorePricesFollowTheSavedLevelsAndAClickPaysTheShownPriceBelowTheCap()
     {
+        void ClickEachShowing(params int[] prices)
+        {
+            Assert.Equal(prices, new[] { gameStores.sheildUpgrade, gameStores.bulletUpgrade, gameStores.missileUpgrade, gameStores.powerUpgrade });
+            Play.Do("click shield", "run 1", "click bullet", "run 1", "click missiles", "run 1", "click power", "run 1");
+        }
         Play.Start("store", 0, ("sheilding", 2), ("bulletsShoot", 1), ("missilesShoot", 3), ("powerIncrease", 3), ("storeScore", 200000));
-        Assert.Equal(new[] { 15000, 20000, 60000, 80000 },
-            new[] { gameStores.sheildUpgrade, gameStores.bulletUpgrade, gameStores.missileUpgrade, gameStores.powerUpgrade });
-        Play.Do("click shield", "run 1", "click bullet", "run 1", "click missiles", "run 1", "click power", "run 1");
+        ClickEachShowing(15000, 20000, 60000, 80000);
         Assert.Equal(25000, PlayerPrefs.GetInt("storeScore"));
         Assert.Equal(75000, gameStores.missileUpgrade);
         Assert.True(Play.Drew("font02", "25000"));
         Play.Start("store", 0, ("sheilding", 5), ("bulletsShoot", 7), ("missilesShoot", 4), ("powerIncrease", 4), ("storeScore", 200000));
-        Assert.Equal(new[] { 30000, 60000, 75000, 100000 },
-            new[] { gameStores.sheildUpgrade, gameStores.bulletUpgrade, gameStores.missileUpgrade, gameStores.powerUpgrade });
-        Play.Do("click shield", "run 1", "click bullet", "run 1", "click missiles", "run 1", "click power", "run 1");
+        ClickEachShowing(30000, 60000, 75000, 100000);
         Assert.Equal(200000, PlayerPrefs.GetInt("storeScore"));
         Assert.Equal(7, PlayerPrefs.GetInt("bulletsShoot"));
     }
