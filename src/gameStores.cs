@@ -38,9 +38,9 @@ public class gameStores : MonoBehaviour
 	public static int sheildUpgrade;
 
 	/// <summary>
-	/// Upgrade levels for shield, bullet, missile and power, in that order.
+	/// The upgrade levels bought so far, as saved in PlayerPrefs.
 	/// </summary>
-	int i,j,k,l;
+	int sheildLevel, bulletLevel, missileLevel, powerLevel;
 
 	// Use this for initialization
 	void Start ()
@@ -52,10 +52,10 @@ public class gameStores : MonoBehaviour
 		power_Amount = 20000;
 
 		// GetInt returns 0 for a missing key, so on a first run every upgrade starts at level 0.
-		i = PlayerPrefs.GetInt ("sheilding");
-		j = PlayerPrefs.GetInt ("bulletsShoot");
-		k = PlayerPrefs.GetInt ("missilesShoot");
-		l = PlayerPrefs.GetInt ("powerIncrease");
+		sheildLevel = PlayerPrefs.GetInt ("sheilding");
+		bulletLevel = PlayerPrefs.GetInt ("bulletsShoot");
+		missileLevel = PlayerPrefs.GetInt ("missilesShoot");
+		powerLevel = PlayerPrefs.GetInt ("powerIncrease");
 
 		// The saved score replaces whatever GameController.totalScore held, so purchases spend the
 		// persisted total.
@@ -75,103 +75,103 @@ public class gameStores : MonoBehaviour
 
 		// Maps the shield level to its displayed price in steps of 5000, so level 2 shows 15000.
 		// Levels above 5 are held at 5.
-		if(i == 0)
+		if(sheildLevel == 0)
 		{   
 			sheildUpgrade = 5000;	
 		}
-		else if(i == 1)
+		else if(sheildLevel == 1)
 		{
 			sheildUpgrade = 10000;
 		}
-		else if(i == 2)
+		else if(sheildLevel == 2)
 		{
 			sheildUpgrade = 15000;
 		}
-		else if(i == 3)
+		else if(sheildLevel == 3)
 		{
 			sheildUpgrade = 20000;
 		}
-		else if(i == 4)
+		else if(sheildLevel == 4)
 		{
 			sheildUpgrade = 25000;
 		}
-		else if(i >= 5)
+		else if(sheildLevel >= 5)
 		{
-			i = 5;
+			sheildLevel = 5;
 			sheildUpgrade = 30000;
 		}
 
 		// Bullet price steps by 10000, so level 3 shows 40000. The level is capped at 5.
-		if(j == 0)
+		if(bulletLevel == 0)
 		{
 			bulletUpgrade = 10000;
 		}
-		else if(j == 1)
+		else if(bulletLevel == 1)
 		{   
 			bulletUpgrade = 20000;
 		}
-		else if(j == 2)
+		else if(bulletLevel == 2)
 		{
 			bulletUpgrade = 30000;
 		}
-		else if(j == 3)
+		else if(bulletLevel == 3)
 		{
 			bulletUpgrade = 40000;
 		}
-		else if(j == 4)
+		else if(bulletLevel == 4)
 		{
 			bulletUpgrade = 50000;
 		}
-		else if(j >= 5)
+		else if(bulletLevel >= 5)
 		{
-			j = 5;
+			bulletLevel = 5;
 
 			bulletUpgrade = 60000;
 		}
 
 		// Missile levels cap at 4, one below shield and bullet. Level 4 shows 75000.
-		if(k == 0)
+		if(missileLevel == 0)
 		{
 			missileUpgrade = 15000;
 		}
-		else if(k == 1)
+		else if(missileLevel == 1)
 		{   
 			missileUpgrade = 30000;
 		}
-		else if(k == 2)
+		else if(missileLevel == 2)
 		{
 			missileUpgrade = 45000;
 		}
-		else if(k == 3)
+		else if(missileLevel == 3)
 		{
 			missileUpgrade = 60000;
 		}
-		else if(k >= 4)
+		else if(missileLevel >= 4)
 		{
-			k = 4;
+			missileLevel = 4;
 			missileUpgrade = 75000;
 		}
 
 		// Power price steps by 20000, so level 4 shows 100000.
-		if(l == 0)
+		if(powerLevel == 0)
 		{
 			powerUpgrade = 20000;
 		}
-		else if(l == 1)
+		else if(powerLevel == 1)
 		{   
 			powerUpgrade = 40000;
 		}
-		else if(l == 2)
+		else if(powerLevel == 2)
 		{
 			powerUpgrade = 60000;
 		}
-		else if(l == 3)
+		else if(powerLevel == 3)
 		{
 			powerUpgrade = 80000;
 		}
-		else if(l >= 4)
+		else if(powerLevel >= 4)
 		{
-			l = 4;
+			powerLevel = 4;
 			powerUpgrade = 100000;
 		}
 
@@ -195,17 +195,17 @@ public class gameStores : MonoBehaviour
 		{
 			// A click buys only below the level cap and when the score covers the shown price. The
 			// new score is saved right away, so the spent amount stays spent after quitting.
-			if (GameController.totalScore >= sheildUpgrade && i < 5)
+			if (GameController.totalScore >= sheildUpgrade && sheildLevel < 5)
 			{
 				GameController.totalScore = GameController.totalScore - sheildUpgrade;
 				PlayerPrefs.SetInt ("storeScore", GameController.totalScore);
-				i += 1;
+				sheildLevel += 1;
 				sheild_Amount = sheild_Amount + 5000;
 				if (sheild_Amount >= 30000)
 				{
 					sheild_Amount = 30000;
 				}
-				PlayerPrefs.SetInt ("sheilding", i);
+				PlayerPrefs.SetInt ("sheilding", sheildLevel);
 
 			}
 			
@@ -217,18 +217,18 @@ public class gameStores : MonoBehaviour
 		// bullet start
 		if (GUI.Button (new Rect (Screen.width / 2 + Screen.width / 10.5f, Screen.height / 2 - Screen.height / 4.5f,  Screen.width / 4, Screen.height / 6.5f), string.Empty, bullet))
 		{
-			if (GameController.totalScore >= bulletUpgrade && j < 5)
+			if (GameController.totalScore >= bulletUpgrade && bulletLevel < 5)
 			{
 				
 				GameController.totalScore = GameController.totalScore - bulletUpgrade;
 				PlayerPrefs.SetInt ("storeScore", GameController.totalScore);
-				j += 1;
+				bulletLevel += 1;
 				bullet_Amount = bullet_Amount + 10000;
 				if (bullet_Amount >= 10000)
 				{
 					bullet_Amount = 60000;
 				}
-				PlayerPrefs.SetInt ("bulletsShoot", j);
+				PlayerPrefs.SetInt ("bulletsShoot", bulletLevel);
 
 			}
 
@@ -239,17 +239,17 @@ public class gameStores : MonoBehaviour
 		// Missile start
 		if (GUI.Button (new Rect (Screen.width / 2 - Screen.width / 2.9f, Screen.height / 2 + Screen.height / 9.5f,  Screen.width / 4, Screen.height / 6.5f), string.Empty, missiles))
 		{
-			if (GameController.totalScore >= missileUpgrade && k < 4)
+			if (GameController.totalScore >= missileUpgrade && missileLevel < 4)
 			{
 				GameController.totalScore = GameController.totalScore - missileUpgrade;
 				PlayerPrefs.SetInt ("storeScore", GameController.totalScore);
-				k += 1;
+				missileLevel += 1;
 				missile_Amount = missile_Amount + 15000;
 				if (missile_Amount >= 75000)
 				{
 					missile_Amount = 75000;
 				}
-				PlayerPrefs.SetInt ("missilesShoot", k);
+				PlayerPrefs.SetInt ("missilesShoot", missileLevel);
 
 			}
 
@@ -261,17 +261,17 @@ public class gameStores : MonoBehaviour
 		// power start
 		if (GUI.Button (new Rect (Screen.width / 2 + Screen.width / 10.5f, Screen.height / 2 + Screen.height / 9.5f,  Screen.width / 4, Screen.height / 6.5f), string.Empty, power))
 		{
-			if (GameController.totalScore >= powerUpgrade && l < 4)
+			if (GameController.totalScore >= powerUpgrade && powerLevel < 4)
 			{
 				GameController.totalScore = GameController.totalScore - powerUpgrade;
 				PlayerPrefs.SetInt ("storeScore", GameController.totalScore);
-				l += 1;
+				powerLevel += 1;
 				power_Amount = power_Amount + 20000;
 				if (power_Amount >= 100000)
 				{
 					power_Amount = 100000;
 				}
-				PlayerPrefs.SetInt ("powerIncrease", l);
+				PlayerPrefs.SetInt ("powerIncrease", powerLevel);
 
 			}
 
