@@ -104,28 +104,28 @@ public class levelSelction : MonoBehaviour
 	/// </summary>
 	bool level1, level2, level3, level4, level5, level6, level7, level8, level9;
 
-	int l;
+	int page;
 	bool leftButton, rightButton;
 
 	void Update()
 	{
         // Pushed every frame, so GameController.levelNo always holds the world page currently
         // shown (0, 1 or 2), not the level chosen; the chosen level goes to k.
-        GameController.levelNo = l;
+        GameController.levelNo = page;
 
 		// Arrow visibility follows the page: page 0 shows only the right arrow, page 2 only the
 		// left, page 1 both.
-		if(l <= 0)
+		if(page <= 0)
 		{
 			leftButton = false;
 			rightButton = true;
 		}
-		if(l >= 2)
+		if(page >= 2)
 		{
 			rightButton = false;
 			leftButton = true;
 		}
-		if(l == 1)
+		if(page == 1)
 		{
 			rightButton = true;
 			leftButton = true;
@@ -221,7 +221,7 @@ public class levelSelction : MonoBehaviour
 	/// </summary>
 	void OnGUI()
 	{
-		switch(l)
+		switch(page)
 		{
 		case 0:
 		{
@@ -410,22 +410,22 @@ public class levelSelction : MonoBehaviour
 		} //case 2
 		}
 		
-		// Arrows sit mid-height at the left and right edges; the clamps keep l within 0..2 even if
+		// Arrows sit mid-height at the left and right edges; the clamps keep page within 0..2 even if
 		// a click arrives while the arrow is being hidden.
 		if(leftButton && GUI.Button (new Rect (Screen.width / 2 - Screen.width / 2.25f, Screen.height / 2 , Screen.width / 8 , Screen.height / 14.3f), string.Empty, left))
 		{
-			l--;
-			if(l <= 0)
+			page--;
+			if(page <= 0)
 			{
-				l = 0;
+				page = 0;
 			}
 		}
 		if(rightButton && GUI.Button (new Rect (Screen.width / 2 + Screen.width / 3f, Screen.height / 2 , Screen.width / 8 , Screen.height / 14.3f), string.Empty, right))
 		{
-			l++;
-			if(l >= 2)
+			page++;
+			if(page >= 2)
 			{
-				l = 2;
+				page = 2;
 			}
 		}
 	}

@@ -11,7 +11,7 @@ public class planeSelction01 : MonoBehaviour {
 	public GameObject BG;
 
 
-	int i;
+	int planeNo;
 	bool leftButton;
 	bool rightButton;
 
@@ -32,18 +32,18 @@ public class planeSelction01 : MonoBehaviour {
 
 		// Runs every frame, so the game controller always holds the current index (0 to 2) before
 		// the play button loads the stage menu.
-		GameController.PlaneNo = i;
+		GameController.PlaneNo = planeNo;
 
 		// Hides the arrow that would step past either end, so the index stays within 0 to 2.
-		if (i <= 0) {
+		if (planeNo <= 0) {
 			leftButton = false;
 			rightButton = true;
 				}
-		if (i >= 2) {
+		if (planeNo >= 2) {
 			rightButton = false;
 			leftButton = true;
 		}
-		if (i == 1) {
+		if (planeNo == 1) {
 			rightButton = true;
 			leftButton = true;
 		}
@@ -62,26 +62,26 @@ public class planeSelction01 : MonoBehaviour {
 
 		if(leftButton && GUI.Button(new Rect(Screen.width/2 -Screen.width/2.18f, Screen.height/2, Screen.width/8, Screen.height/14.3f), string.Empty, left))
 		{
-			i--;
+			planeNo--;
 
-			if(i <= 0)
+			if(planeNo <= 0)
 			{
-				i = 0;
+				planeNo = 0;
 			}
 		}
 
 		if(rightButton && GUI.Button(new Rect(Screen.width/2 + Screen.width/2.9f, Screen.height/2, Screen.width/8, Screen.height/14.3f), string.Empty, right))
 		{
-			i++;
-			if(i >= 2)
+			planeNo++;
+			if(planeNo >= 2)
 			{
-				i = 2;
+				planeNo = 2;
 			}
 		}
 
 		// Sliding the row left by 5 units per step centres the chosen plane; Lerp at 5 * deltaTime
 		// eases toward it each GUI call.
-		switch(i)
+		switch(planeNo)
 		{
 		case 0:
 				transform.position = new Vector3(Mathf.Lerp(transform.position.x,     0    ,5* Time.deltaTime),0,0);
