@@ -248,14 +248,14 @@ public class PlaneMove : MonoBehaviour {
 	}
 	void FireEnemyBullet()
 	{
-		GameObject player = GameObject.FindWithTag("E_planeTag");
-		if(player!= null)
+		GameObject enemy = GameObject.FindWithTag("E_planeTag");
+		if(enemy!= null)
 		{
 
 
 			GameObject bullet  = (GameObject) Instantiate(Bullet_Go);
 			bullet.transform.position = transform.position;
-			Vector2 direction = player.transform.position - bullet.transform.position;
+			Vector2 direction = enemy.transform.position - bullet.transform.position;
 			bullet.GetComponent<bullet_Go>().setDirection(direction);
 		}
 

@@ -112,9 +112,9 @@ public class PlaneMove02 : MonoBehaviour {
 	/// </summary>
 	void FixedUpdate () {
 
-		float moveHP = Input.GetAxis ("Horizontal");
-		float moveVP = Input.GetAxis ("Vertical");
-		Vector3 movement = new Vector3 (moveHP, moveVP,0);
+		float moveHorizontal = Input.GetAxis ("Horizontal");
+		float moveVertical = Input.GetAxis ("Vertical");
+		Vector3 movement = new Vector3 (moveHorizontal, moveVertical,0);
 		GetComponent<Rigidbody2D>().velocity = movement * speed;
 
 		float clampHorizontal = GetComponent<Rigidbody2D>().transform.position.x;
@@ -278,8 +278,8 @@ public class PlaneMove02 : MonoBehaviour {
 
 	void playExplosion(){
 
-		GameObject xplosion = (GameObject)Instantiate(Explosion);
-		xplosion.transform.position = transform.position;
+		GameObject explosion = (GameObject)Instantiate(Explosion);
+		explosion.transform.position = transform.position;
 	}
 
 	/// <summary>
@@ -316,8 +316,8 @@ public class PlaneMove02 : MonoBehaviour {
 		{
 			GameObject bullet = (GameObject)Instantiate(Bullet_Go);
 			bullet.transform.position = transform.position;
-			Vector2 Go_Direction = enemy.transform.position - bullet.transform.position;
-			bullet.GetComponent<bullet_Go>().setDirection(Go_Direction);
+			Vector2 direction = enemy.transform.position - bullet.transform.position;
+			bullet.GetComponent<bullet_Go>().setDirection(direction);
 		}
 	}
 }

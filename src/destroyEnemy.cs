@@ -9,12 +9,12 @@ public class destroyEnemy : MonoBehaviour {
 	public float speed = 5.0f;
 	GameController gameController;
 	public int scoreValue;
-	private bool moveBullet;
+	private bool movePlane;
 	private int health;
 	// Use this for initialization
 	void Start () {
         
-		moveBullet = false;
+		movePlane = false;
 		GameObject gameControllerObject = GameObject.FindWithTag ("GameController");
 		if (gameControllerObject != null) {
 			gameController = gameControllerObject.GetComponent<GameController> ();
@@ -27,10 +27,10 @@ public class destroyEnemy : MonoBehaviour {
 	void Update () {
         
 		// After this check the flag is always true, so the plane moves every frame.
-		if (!moveBullet) {
-			moveBullet=true;
+		if (!movePlane) {
+			movePlane=true;
 		}
-		if (moveBullet) {
+		if (movePlane) {
 			Vector2	position=transform.position;
 			position = new Vector2(position.x,position.y - speed*Time.deltaTime);
 			transform.position = position;
@@ -102,8 +102,8 @@ public class destroyEnemy : MonoBehaviour {
 
     void playExplosion()
     {
-        GameObject Exosion = (GameObject)Instantiate(Explosion);
-        Exosion.transform.position = transform.position;
+        GameObject explosion = (GameObject)Instantiate(Explosion);
+        explosion.transform.position = transform.position;
 
     }
     void star_F()

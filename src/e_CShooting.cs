@@ -3,18 +3,18 @@ using UnityEngine;
 public class e_CShooting : MonoBehaviour {
 	public float speed;
 	public GameObject e_Bullet;
-	private float B_Speed;
+	private float lastShot;
 
 	// Update is called once per frame
 	void Update () {
-		// B_Speed is the time of the last shot and speed is the interval. Since B_Speed starts at
+		// lastShot is the time of the last shot and speed is the interval. Since lastShot starts at
 		// 0, the first shot fires once Time.time passes speed.
-		if (Time.time > B_Speed + speed) {
+		if (Time.time > lastShot + speed) {
 			shoot ();
 		}
 	}
 	void shoot(){
-		B_Speed = Time.time;
+		lastShot = Time.time;
 		Instantiate (e_Bullet, transform.position, transform.rotation);
 	}
 }

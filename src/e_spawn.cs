@@ -24,10 +24,10 @@ public class e_spawn : MonoBehaviour {
     void SpawnEnemy ()
     {
         Vector2 min = Camera.main.ViewportToWorldPoint(new Vector2(0.1f, 0.1f));
-        Vector2 maxP = Camera.main.ViewportToWorldPoint(new Vector2(1, .9f));
+        Vector2 max = Camera.main.ViewportToWorldPoint(new Vector2(1, .9f));
         
-        GameObject P = (GameObject)Instantiate(e_Plane01);
-        P.transform.position = new Vector2(Random.Range(min.x, maxP.x), maxP.y);
+        GameObject plane = (GameObject)Instantiate(e_Plane01);
+        plane.transform.position = new Vector2(Random.Range(min.x, max.x), max.y);
 
          
         // Once ten big planes have spawned, only regular enemies appear.
@@ -41,8 +41,8 @@ public class e_spawn : MonoBehaviour {
                 // big one.
                 if (count == 10 + gapA + gapB)
                 {
-                    GameObject P02 = (GameObject)Instantiate(bigPlane);
-                    P02.transform.position = new Vector2(Random.Range(min.x, maxP.x), maxP.y);
+                    GameObject big = (GameObject)Instantiate(bigPlane);
+                    big.transform.position = new Vector2(Random.Range(min.x, max.x), max.y);
                     count = 0;
                     gapA += 5;
                     if (gapA >= 5)
@@ -57,8 +57,8 @@ public class e_spawn : MonoBehaviour {
                 // With four gap terms the wait grows by 11 each time: 10, 21, 32, and so on.
                 if (count == 10 + gapA + gapB + gapC + gapD)
                 {
-                    GameObject P02 = (GameObject)Instantiate(bigPlane);
-                    P02.transform.position = new Vector2(Random.Range(min.x, maxP.x), maxP.y);
+                    GameObject big = (GameObject)Instantiate(bigPlane);
+                    big.transform.position = new Vector2(Random.Range(min.x, max.x), max.y);
                     count = 0;
                     gapA += 5;
                     if (gapA >= 5)
@@ -83,8 +83,8 @@ public class e_spawn : MonoBehaviour {
                 // Here the gap terms add 12 per big plane: 10, 22, 34, and so on.
                 if (count == 10 + gapA + gapB + gapC + gapD+gapE+gapF)
                 {
-                    GameObject P02 = (GameObject)Instantiate(bigPlane);
-                    P02.transform.position = new Vector2(Random.Range(min.x, maxP.x), maxP.y);
+                    GameObject big = (GameObject)Instantiate(bigPlane);
+                    big.transform.position = new Vector2(Random.Range(min.x, max.x), max.y);
                     count = 0;
                     gapA += 5;
                     if (gapA >= 5)

@@ -5,42 +5,42 @@ using UnityEngine;
 public class missileSpawn : MonoBehaviour {
 
 	public GameObject Bullet_Go;
-	private float i;
+	private float counter;
 
 	// Update is called once per frame
 	void Update () {
 
 		// The counter advances per frame, not per second, so fire rate depends on frame rate.
 		// Example: the default threshold of 1.55 takes about 156 frames, roughly 2.6 s at 60 fps.
-		i += 0.01f;
+		counter += 0.01f;
 		if (gameStores.missileUpgrade == 30000) {
-			if (i >= 1.4f) {
+			if (counter >= 1.4f) {
 				FireEnemyBullet ();
-				i = 0;
+				counter = 0;
 			}
 		}
 		else if (gameStores.missileUpgrade == 45000) {
-			if (i >= 1.2f) {
+			if (counter >= 1.2f) {
 				FireEnemyBullet ();
-				i = 0;
+				counter = 0;
 			}
 		}
 		else if (gameStores.missileUpgrade == 60000) {
-			if (i >= 0.9f) {
+			if (counter >= 0.9f) {
 				FireEnemyBullet ();
-				i = 0;
+				counter = 0;
 			}
 		}
 		else if (gameStores.missileUpgrade == 75000) {
-			if (i >= 0.7) {
+			if (counter >= 0.7) {
 				FireEnemyBullet ();
-				i = 0;
+				counter = 0;
 			}
 		}
 		else {
-			if (i > 1.55f) {
+			if (counter > 1.55f) {
 				FireEnemyBullet ();
-				i = 0;
+				counter = 0;
 			}
 		}
 	}
@@ -51,8 +51,8 @@ public class missileSpawn : MonoBehaviour {
 		{
 			GameObject bullet = (GameObject)Instantiate(Bullet_Go);
 			bullet.transform.position = transform.position;
-			Vector2 Go_Direction = enemy.transform.position - bullet.transform.position;
-			bullet.GetComponent<bullet_Go>().setDirection(Go_Direction);
+			Vector2 direction = enemy.transform.position - bullet.transform.position;
+			bullet.GetComponent<bullet_Go>().setDirection(direction);
 		}
 	}
 }
