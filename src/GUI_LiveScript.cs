@@ -9,7 +9,7 @@ public partial class GUI_LiveScript : MonoBehaviour
     public void Update()
     {
         // Reassigned every frame, so changing livesTexture shows on the next frame.
-        guiTexture.texture = (Texture)livesTexture;
+        guiTexture.texture = livesTexture;
     }
     public void Main() {}
 }

@@ -54,7 +54,7 @@ public class GUiScript : MonoBehaviour {
 	void OnGUI () {
 		if(pauseButtons == true){
 			// Top-right corner; the pause button sits left of the restart button on the same row.
-			if(GUI.Button(new Rect(Screen.width/2+Screen.width/4.2f,Screen.height/2-Screen.height/2f,(float)(Screen.width/8),Screen.height/13.2f),"",pause)){
+			if(GUI.Button(new Rect(Screen.width/2+Screen.width/4.2f,Screen.height/2-Screen.height/2f,Screen.width/8,Screen.height/13.2f),"",pause)){
 				// An interstitial is shown on every press of the pause button, whether it pauses
 				// or resumes.
 				ChartboostSDK.Chartboost.showInterstitial (ChartboostSDK.CBLocation.Default);
@@ -76,7 +76,7 @@ public class GUiScript : MonoBehaviour {
 					canPause = true;
 				}
 			}	
-			if(GUI.Button(new Rect(Screen.width/2+Screen.width/2.7f,Screen.height/2-Screen.height/2f,(float)(Screen.width/8),Screen.height/13.2f),"",restart)){
+			if(GUI.Button(new Rect(Screen.width/2+Screen.width/2.7f,Screen.height/2-Screen.height/2f,Screen.width/8,Screen.height/13.2f),"",restart)){
 				// timeScale must go back to 1 before loading, since it is not reset by a scene
 				// load and the new level would start frozen.
 				Time.timeScale = 1;

@@ -25,7 +25,7 @@ public partial class mouse_Move : MonoBehaviour
             pos = Input.mousePosition;
             // Screen z is left at zero, so the point lands on the camera's near side, not the
             // sprite plane.
-            pos = Camera.main.ScreenToWorldPoint((Vector3)pos);
+            pos = Camera.main.ScreenToWorldPoint(pos);
         }
         // Target resets to the current position on release, so the object stops at once instead of
         // finishing the glide.
@@ -33,7 +33,7 @@ public partial class mouse_Move : MonoBehaviour
             pos = transform.position;
         // Lerp factor 10 × 0.016s ≈ 0.16 per frame closes that fraction of the gap; above 1 it
         // overshoots.
-        transform.position=Vector3.Lerp(transform.position,(Vector3)pos,speed*Time.deltaTime);
+        transform.position=Vector3.Lerp(transform.position,pos,speed*Time.deltaTime);
     }
     public void Main() {}
 }
