@@ -3,8 +3,8 @@ using UnityEngine;
 
 
 /// <summary>
-/// Player-two ship. It moves within a boundary, fires patterns chosen by a timed power level, and
-/// absorbs extra hits when powerUpgrade matches a shield tier.
+/// The second plane (PlaneNo 1). It moves within a boundary, fires patterns chosen by a timed
+/// power level, and absorbs extra hits when powerUpgrade matches a shield tier.
 /// </summary>
 public class PlaneMove02 : MonoBehaviour {
 

@@ -216,7 +216,7 @@ public class levelSelction : MonoBehaviour
 	/// <summary>
 	/// Each page draws its background, then locked placeholders, then real buttons in the same
 	/// three slots: top at height/2 - height/8, middle at height/2, bottom at height/2 + height/8.
-	/// On a 1080-high screen that is 945, 540 and 675... top 405, middle 540, bottom 675, each 90
+	/// On a 1080-high screen that is top 405, middle 540 and bottom 675, each 90
 	/// high.
 	/// </summary>
 	void OnGUI()
