@@ -99,10 +99,6 @@ public class e_spawn : MonoBehaviour {
                                 if (gapD >= 1)
                                 {
                                     gapE ++;
-                                    if (gapE >= 1)
-                                    {
-                                        gapF = gapF;
-                                    }
                                 }
                             }
                         }
